@@ -682,6 +682,7 @@ public class carcamcsharp : MonoBehaviour {
 
 		Time.timeScale = 1.0f;
 		AudioListener.volume = 1.0f;
+		PlayerPrefs.SetInt ("Level", (PlayerPrefs.GetInt ("Level") - 1) % 10 + 1);
 		Application.LoadLevel ("Loading");
 
 
