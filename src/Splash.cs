@@ -235,6 +235,7 @@ public class Splash : MonoBehaviour {
 	public void PlayClick()
 	{ 
   		BTSound();
+		PlayerPrefs.SetInt ("Level", (PlayerPrefs.GetInt ("Level") - 1) % 10 + 1);
 		Application.LoadLevel("Loading"); 
 	} 
 	

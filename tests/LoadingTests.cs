@@ -61,5 +61,13 @@ public class LoadingTests {
 		Assert.Equal (1, AudioListener.volume);
 		Assert.Equal ("Splash", Application.loadedLevelName);
 		Assert.Contains ("Ads: interstitial interstitial-unit shown", Game.Said);
+
+		Host.Run (0.1f);
+		Program.Press ("PlayClick");
+		Host.Run (0.06f);
+		Assert.Equal ("Main", Application.loadedLevelName);
+		Assert.Equal (13, PlayerPrefs.GetInt ("Level"));
+		Assert.Equal (5, PlayerPrefs.GetInt ("CAR"));
+		Assert.Equal (2, PlayerPrefs.GetInt ("CarLevel"));
 	}
 }
