@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityStandardAssets.ImageEffects;
 using Object = UnityEngine.Object;
 
 /// <summary>
@@ -18,7 +19,7 @@ public static class Program {
 		Scenes.Boot ();
 		Application.LoadLevel (args.Length > 0 ? args[0] : "Splash");
 		Host.Frame ();
-		Host.Frame ();
+		Started ();
 		Console.WriteLine (Help);
 		string line;
 		while (!Host.quitting && (line = Console.ReadLine ()) != null) {
@@ -43,9 +44,19 @@ public static class Program {
 			} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException) {
 				Console.WriteLine (Help);
 			}
+			Started ();
 		}
 		if (!Host.quitting) {
 			Application.Quit ();
+		}
+	}
+
+	/// <summary>
+	/// Runs frames until the scene last loaded has started, as Unity draws no scene before its Start.
+	/// </summary>
+	static void Started () {
+		while (Host.loaded && !Host.quitting) {
+			Host.Frame ();
 		}
 	}
 
@@ -112,7 +123,7 @@ public static class Program {
 	public static void Show () {
 		Console.WriteLine ("Scene " + Application.loadedLevelName + " at " + Text (Time.time) + " s, time scale " + Text (Time.timeScale) + ", volume " + Text (AudioListener.volume));
 		foreach (GameObject go in Object.FindObjectsOfType<GameObject> ()) {
-			Console.WriteLine ("  " + go.name + " " + go.transform.position);
+			Console.WriteLine ("  " + go.name + " " + go.transform.position + ", rotation " + go.transform.eulerAngles + ", scale " + go.transform.localScale);
 		}
 		foreach (Canvas canvas in Object.FindObjectsOfType<Canvas> ().Where (c => c.enabled)) {
 			Console.WriteLine ("Canvas " + canvas.gameObject.name + " shown");
@@ -125,7 +136,8 @@ public static class Program {
 		}
 		Camera cam = Camera.main;
 		if (cam) {
-			Console.WriteLine ("Camera " + cam.transform.position + ", field of view " + Text (cam.fieldOfView));
+			MotionBlur blur = cam.GetComponent<MotionBlur> ();
+			Console.WriteLine ("Camera " + cam.transform.position + ", field of view " + Text (cam.fieldOfView) + ", motion blur " + (blur && blur.enabled ? "on" : "off"));
 		}
 		Console.WriteLine ("Skybox " + (RenderSettings.skybox ? RenderSettings.skybox.name : "none"));
 		Console.WriteLine ("Playing: " + string.Join (", ", Object.FindObjectsOfType<AudioSource> ().Where (s => s.isPlaying).Select (s => s.gameObject.name)));

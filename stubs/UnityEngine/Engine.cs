@@ -180,6 +180,8 @@ namespace UnityEngine
 
 		public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action> ();
 		public static bool quitting;
+		/// <summary>A scene was built and its Start has not run yet.</summary>
+		public static bool loaded;
 		internal static string pendingLevel;
 		internal static List<Routine> routines = new List<Routine> ();
 		internal static List<Tuple<Object, double>> destroyAt = new List<Tuple<Object, double>> ();
@@ -230,6 +232,7 @@ namespace UnityEngine
 		{
 			frameCount++;
 			Time.now += Time.deltaTime;
+			loaded = false;
 			List<MonoBehaviour> behaviours = Object.FindObjectsOfType<MonoBehaviour> ().ToList ();
 			foreach (MonoBehaviour behaviour in behaviours.Where (b => !b.awoken && Live (b)))
 			{
@@ -273,6 +276,7 @@ namespace UnityEngine
 				Application.loadedLevelName = level;
 				Console.WriteLine ("Loaded scene " + level);
 				scenes[level] ();
+				loaded = true;
 			}
 		}
 
