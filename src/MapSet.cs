@@ -138,7 +138,7 @@ public class MapSet : MonoBehaviour {
 				}
 			}
 			
-			if(transform.position.x <CAR.transform.position.x) 
+			else if(transform.position.x <CAR.transform.position.x) 
 			{
 				float tempX = Mathf.Abs(CAR.transform.position.x - transform.position.x);
 				if(tempX >=X_Diference)
@@ -165,7 +165,7 @@ public class MapSet : MonoBehaviour {
 					ParticalStop();
 			}
 		}
-			if(transform.position.z <CAR.transform.position.z) 
+			else if(transform.position.z <CAR.transform.position.z) 
 			{
 				float tempZ = Mathf.Abs(CAR.transform.position.z - transform.position.z);
 				if(tempZ >=Z_Diference)

@@ -726,7 +726,7 @@ public class carcamcsharp : MonoBehaviour {
 
 		if (MainJoyStick.activeSelf) {
 			JoyIndex = 1;
-			MainJoyStick.SetActive (true);
+			MainJoyStick.SetActive (false);
 		}
 
 	}
@@ -764,9 +764,12 @@ public class carcamcsharp : MonoBehaviour {
 
 	/// <summary>
 	/// Each hit removes 3% of the bar; below 20% the warning shows, and GameOver fails the run once
-	/// it reaches 1% or less.
+	/// it reaches 1% or less, and later hits no longer count.
 	/// </summary>
 	public void whenCollide() {
+		if (LifeBar.fillAmount <= 0.01f) {
+			return;
+		}
 		LifeBar.fillAmount -= 0.03f;
 		if (LifeBar.fillAmount < 0.2f) {
 			LowHealth ();

@@ -240,6 +240,7 @@ public class FlightTests {
 		foreach ((Vector3 from, Vector3 to) in new[] {
 			(new Vector3 (303.9f, 119.9f, 249.9f), new Vector3 (303.9f, 119.9f, 249.9f)),
 			(new Vector3 (1000, 120, 0), new Vector3 (-216, 35, 0)),
+			(new Vector3 (500, 120, 500), new Vector3 (-716, 35, -600)),
 			(new Vector3 (0, -80, -1000), new Vector3 (0, 5, 100)) }) {
 			marker.position = from;
 			Host.Run (5.1f);
