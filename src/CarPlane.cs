@@ -61,7 +61,7 @@ public class CarPlane : MonoBehaviour {
 		mainJoyStics.SetActive (true);
 		// The reset runs first, then FlyMe sets IsFan, so the flight check in Update starts on the
 		// first frame.
-		ItsHeadech ();
+		ResetFlight ();
 
 		FlyMe ();
 		BurnerStop ();
@@ -71,7 +71,7 @@ public class CarPlane : MonoBehaviour {
 	}
 
 
-	void ItsHeadech()
+	void ResetFlight()
 	{
 		mainJoyStics.SetActive (true);
 
@@ -213,18 +213,18 @@ public class CarPlane : MonoBehaviour {
 			MoveSkySpeedMax = 15f;
 			BurnerStart ();
 			Nitro.sprite = ntro_Off;
-			GameObject IGO = GameObject.Find ("Main Camera");
-			if (IGO) {
-				MotionBlur DW= IGO.GetComponent<MotionBlur> ();
-				if (DW) {
-					DW.enabled=true;
+			GameObject Mcam = GameObject.Find ("Main Camera");
+			if (Mcam) {
+				MotionBlur fx= Mcam.GetComponent<MotionBlur> ();
+				if (fx) {
+					fx.enabled=true;
 				}
 			}
 			yield return new WaitForSeconds (10);
-			if (IGO) {
-				MotionBlur DW= IGO.GetComponent<MotionBlur> ();
-				if (DW) {
-					DW.enabled=false;
+			if (Mcam) {
+				MotionBlur fx= Mcam.GetComponent<MotionBlur> ();
+				if (fx) {
+					fx.enabled=false;
 				}
 			}
 
@@ -276,16 +276,16 @@ public class CarPlane : MonoBehaviour {
 		if((collision.gameObject.tag==("CITY"))||(collision.gameObject.tag==("Building")))
 		{
 			
-			GameObject IGO = GameObject.Find("Main Camera");
+			GameObject Mcam = GameObject.Find("Main Camera");
 			
-			if(IGO)
+			if(Mcam)
 			{
-				carcamcsharp DW=IGO.GetComponent<carcamcsharp>();
+				carcamcsharp cam=Mcam.GetComponent<carcamcsharp>();
 				
-				if(DW)
+				if(cam)
 				{
-					DW.whenCollide();
-					DW.getStarted=true;
+					cam.whenCollide();
+					cam.getStarted=true;
 
 				}
 				
@@ -303,15 +303,15 @@ public class CarPlane : MonoBehaviour {
 
 		
 
-		GameObject IGO = GameObject.Find("Main Camera");
+		GameObject Mcam = GameObject.Find("Main Camera");
 		
-		if(IGO)
+		if(Mcam)
 		{
-			carcamcsharp DW=IGO.GetComponent<carcamcsharp>();
+			carcamcsharp cam=Mcam.GetComponent<carcamcsharp>();
 			
-			if(DW)
+			if(cam)
 			{
-				DW.acc=0;
+				cam.acc=0;
 				// Stops the car dead on leaving any contact, not only buildings.
 				GetComponent<Rigidbody>().velocity = new Vector3(0,0,0); 
 
